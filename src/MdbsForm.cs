@@ -215,7 +215,9 @@ namespace TTR_01
             {
             bool result = true;
 
-            if (DoValidate)
+            // The Yes result arms the check: btYes_Click is not wired, and Mono raises
+            // FormClosing from the DialogResult setter, before any Click handler runs.
+            if (DialogResult == DialogResult.Yes)
                 {
                 // The flag is cleared before checking, so after a failed Yes a later No or close
                 // is not blocked.
