@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -119,6 +120,11 @@ namespace TTR_01.Tests
         protected string Log()
         {
             return Do(() => Get<TextBox>("tbLog").Text);
+        }
+        //* Значение из таблицы элемента (Get_DataTable)
+        protected string Cell(string control, int row, int col = 1)
+        {
+            return Do(() => Convert.ToString(((DataTable)Call(Get<Control>(control), "Get_DataTable")).Rows[row][col]));
         }
         //* Ждать результат кнопки: зеленый или красный
         protected bool Result(string control)
