@@ -55,7 +55,6 @@ namespace TTR_01
             pane.XAxis.Title.Text = "Время";
             pane.YAxis.Title.Text = "°C";
             pane.XAxis.Type = AxisType.Date;
-            pane.XAxis.Scale.Format = "dd.MM HH:mm";
             pane.CurveList.Clear();
             for(int i = 0; i < 5; i++)
             {

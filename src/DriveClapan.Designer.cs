@@ -32,12 +32,12 @@ namespace TTR_01
             // 
             this.lbValue.Location = new System.Drawing.Point(12, 16);
             this.lbValue.Name = "lbValue";
-            this.lbValue.Size = new System.Drawing.Size(110, 20);
+            this.lbValue.Size = new System.Drawing.Size(130, 20);
             this.lbValue.Text = "Положение клапана, %";
             // 
             // nudValue
             // 
-            this.nudValue.Location = new System.Drawing.Point(128, 14);
+            this.nudValue.Location = new System.Drawing.Point(148, 14);
             this.nudValue.Name = "nudValue";
             this.nudValue.Size = new System.Drawing.Size(60, 20);
             this.nudValue.TabIndex = 0;
@@ -46,7 +46,7 @@ namespace TTR_01
             // btOk
             // 
             this.btOk.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.btOk.Location = new System.Drawing.Point(30, 50);
+            this.btOk.Location = new System.Drawing.Point(40, 50);
             this.btOk.Name = "btOk";
             this.btOk.Size = new System.Drawing.Size(66, 28);
             this.btOk.TabIndex = 1;
@@ -55,7 +55,7 @@ namespace TTR_01
             // btCancel
             // 
             this.btCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btCancel.Location = new System.Drawing.Point(104, 50);
+            this.btCancel.Location = new System.Drawing.Point(114, 50);
             this.btCancel.Name = "btCancel";
             this.btCancel.Size = new System.Drawing.Size(66, 28);
             this.btCancel.TabIndex = 2;
@@ -65,7 +65,7 @@ namespace TTR_01
             // 
             this.AcceptButton = this.btOk;
             this.CancelButton = this.btCancel;
-            this.ClientSize = new System.Drawing.Size(200, 90);
+            this.ClientSize = new System.Drawing.Size(220, 90);
             this.Controls.Add(this.lbValue);
             this.Controls.Add(this.nudValue);
             this.Controls.Add(this.btOk);

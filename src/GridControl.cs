@@ -35,8 +35,16 @@ namespace TTR_01
         protected void Bind()
         {
             grid.DataSource = table;
+        }
+        //*
+        private void grid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {   // Столбцы создаются заново при привязке: без сортировки, строки таблицы на своих местах
             foreach(DataGridViewColumn c in grid.Columns)
+            {
                 c.SortMode = DataGridViewColumnSortMode.NotSortable;
+                if(c.ValueType == typeof(DateTime))
+                    c.DefaultCellStyle.Format = "dd.MM.yy HH:mm";
+            }
         }
         //*
         public DataTable Get_DataTable()

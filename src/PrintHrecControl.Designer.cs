@@ -5,6 +5,7 @@ namespace TTR_01
         private System.ComponentModel.IContainer components = null;
         private System.Drawing.Printing.PrintDocument printDocument;
         private System.Windows.Forms.PrintPreviewDialog printPreviewDialog;
+        private System.Windows.Forms.Button btPrint;
 
         protected override void Dispose(bool disposing)
         {
@@ -21,6 +22,7 @@ namespace TTR_01
         {
             this.printDocument = new System.Drawing.Printing.PrintDocument();
             this.printPreviewDialog = new System.Windows.Forms.PrintPreviewDialog();
+            this.btPrint = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // printDocument
@@ -29,8 +31,18 @@ namespace TTR_01
             this.printDocument.BeginPrint += new System.Drawing.Printing.PrintEventHandler(this.printDocument_BeginPrint);
             this.printDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument_PrintPage);
             // 
+            // btPrint
+            // 
+            this.btPrint.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.btPrint.Name = "btPrint";
+            this.btPrint.Size = new System.Drawing.Size(800, 30);
+            this.btPrint.Text = "Печать";
+            this.btPrint.Click += new System.EventHandler(this.btPrint_Click);
+            // 
             // printPreviewDialog
             // 
+            this.printPreviewDialog.Controls.Add(this.btPrint);
+            this.printPreviewDialog.Controls.SetChildIndex(this.btPrint, 0);
             this.printPreviewDialog.ClientSize = new System.Drawing.Size(800, 600);
             this.printPreviewDialog.Document = this.printDocument;
             this.printPreviewDialog.Name = "printPreviewDialog";

@@ -125,7 +125,7 @@ namespace TTR_01.Tests
             {   // Таблица, затем график
                 Check("chbChartArchH", chart);
                 Post(() => Call(form, "btPrintArchH_Click", null, EventArgs.Empty));
-                Dialog(f => { ((PrintPreviewDialog)f).Document.Print(); f.Close(); });
+                Dialog(f => { Find<Button>(f, b => b.Text == "Печать").PerformClick(); f.Close(); });
             }
             WaitFor(() => Directory.GetFiles(pdf).Length == before + 2, 60);
         }
