@@ -29,11 +29,6 @@ namespace TTR_01
                 table.Columns.Add(c);
             foreach(string r in rows)
                 table.Rows.Add(r);
-            Bind();
-        }
-        //*
-        protected void Bind()
-        {
             grid.DataSource = table;
         }
         //*

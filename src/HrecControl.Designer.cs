@@ -17,7 +17,7 @@ namespace TTR_01
             this.table.Columns.Add("Клапан, %", typeof(int));
             this.table.Columns.Add("Входы", typeof(string));
             this.table.Columns.Add("Тип контура", typeof(int));
-            Bind();
+            this.grid.DataSource = this.table;
             this.Name = "HrecControl";
         }
 
