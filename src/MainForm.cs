@@ -745,7 +745,14 @@ namespace TTR_01
             if(dlg.ShowDialog() == DialogResult.OK)
             {   // Выбор XML-файла для чтения
                 DataSet dataset = new DataSet();
-                dataset.ReadXml(dlg.FileName, XmlReadMode.ReadSchema);
+                try
+                {
+                    dataset.ReadXml(dlg.FileName, XmlReadMode.ReadSchema);
+                }
+                catch(Exception)
+                {   // Не XML или испорченный файл - как чужой файл
+                    dataset = new DataSet();
+                }
                 // Only files whose DataSet name matches the one written by btSaveXml_Click are
                 // loaded. The tables are then looked up by name.
                 if(dataset.DataSetName == "TTR-01A-01USER")
@@ -902,9 +909,9 @@ namespace TTR_01
                 try
                 {
                     fss = File.OpenRead(sFileName);
-                    // The whole file is held in memory. The later page steps index into this
-                    // array.
-                    FileArray = new byte[fss.Length];
+                    // The whole file is held in memory, padded with zeros to whole 1024-byte
+                    // pages. The later page steps index into this array.
+                    FileArray = new byte[(fss.Length + 1023) / 1024 * 1024];
                     fss.Read(FileArray, 0, (int)fss.Length);
                     result = true;
                  }
@@ -1028,7 +1035,7 @@ namespace TTR_01
             for(int i = 0; i < 64; i++)
             {
                 // Reads 128 bytes at the current page and buffer offset, paired high byte first.
-                // The file length is expected to be a whole number of 1024-byte pages.
+                // LoadFileArray pads the file to a whole number of 1024-byte pages.
                 int u = FileArray[AddrPage + AddrBuff + 2 * i];
                 int d = FileArray[AddrPage + AddrBuff + 2 * i + 1];
                 int c = u << 8 | d;

@@ -238,14 +238,16 @@ namespace TTR_01
 
         private void cmbPort_Click(object sender, EventArgs e)
             {
-            // Clearing drops the current selection, so the port has to be chosen again after each
-            // refresh.
+            // Clearing drops the current selection, so the chosen port is selected again after
+            // the refresh.
+            string port = Get_PortName();
             cmbPort.Items.Clear();
 
             List<string> ports = new List<string>(SerialPort.GetPortNames());
             ComPortComparer portComparer = new ComPortComparer();
             ports.Sort(portComparer);
             cmbPort.Items.AddRange(ports.ToArray());
+            cmbPort.SelectedItem = port;
             }
 
         private void cmbPort_SelectedIndexChanged(object sender, EventArgs e)

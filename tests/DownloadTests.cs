@@ -10,11 +10,11 @@ namespace TTR_01.Tests
     {
         static readonly string Flash = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/bin/flash.bin"));
 
-        string MakeFile(int pages)
+        string MakeFile(int length)
         {
-            byte[] bin = new byte[pages * 1024];
-            new Random(pages).NextBytes(bin);
-            string path = Path.Combine(Path.GetTempPath(), "ttr_fw" + pages + ".bin");
+            byte[] bin = new byte[length];
+            new Random(length).NextBytes(bin);
+            string path = Path.Combine(Path.GetTempPath(), "ttr_fw" + length + ".bin");
             File.WriteAllBytes(path, bin);
             return path;
         }
@@ -22,7 +22,7 @@ namespace TTR_01.Tests
         [Fact]
         public void DownloadWritesVerifiesRunsApplicationAndSetsClock()
         {
-            string path = MakeFile(3);
+            string path = MakeFile(3 * 1024);
             Post(() => Call(form, "btStartLoader_Click", null, EventArgs.Empty));
             FileDialog(path);
             WaitFor(() => Message() == "Загрузка ПО окончена", 60);
@@ -34,9 +34,21 @@ namespace TTR_01.Tests
         }
 
         [Fact]
+        public void FileOfPartPageIsSentPaddedWithZeros()
+        {
+            string path = MakeFile(1500);
+            Post(() => Call(form, "btStartLoader_Click", null, EventArgs.Empty));
+            FileDialog(path);
+            WaitFor(() => Message() == "Загрузка ПО окончена", 60);
+            byte[] padded = new byte[2048];
+            File.ReadAllBytes(path).CopyTo(padded, 0);
+            Assert.Equal(padded, File.ReadAllBytes(Flash));
+        }
+
+        [Fact]
         public void MissingReplyOrPageReadBackDifferentEndsDownload()
         {
-            string path = MakeFile(2);
+            string path = MakeFile(2 * 1024);
             Do(() => Get<MdbsCtrl>("Mdbs").Addr = 1);
             Do(() => { Call(form, "LoadFileArray", path); form.GetHoldingRegisters(80000, 0, 16); });
             Assert.False(Result("btStartLoader"));

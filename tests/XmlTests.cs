@@ -57,6 +57,12 @@ namespace TTR_01.Tests
             FileDialog(path);
             Assert.False(Result("btLoadXml"));
             Assert.Equal("Неверный файл " + path, Message());
+            File.WriteAllText(path, "<TTR-01A-01USER><Devc>");    // оборванный файл
+            Do(() => Get<Button>("btLoadXml").BackColor = System.Drawing.Color.Empty);
+            Post(() => Call(form, "btLoadXml_Click", null, System.EventArgs.Empty));
+            FileDialog(path);
+            Assert.False(Result("btLoadXml"));
+            Assert.Equal("Неверный файл " + path, Message());
         }
     }
 }
