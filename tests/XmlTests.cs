@@ -52,17 +52,15 @@ namespace TTR_01.Tests
         public void OtherXmlFileIsRefused()
         {
             string path = TempFile("ttr_other.xml");
-            File.WriteAllText(path, "<settings><port>COM1</port></settings>");
-            Post(() => Call(form, "btLoadXml_Click", null, System.EventArgs.Empty));
-            FileDialog(path);
-            Assert.False(Result("btLoadXml"));
-            Assert.Equal("Неверный файл " + path, Message());
-            File.WriteAllText(path, "<TTR-01A-01USER><Devc>");    // оборванный файл
-            Do(() => Get<Button>("btLoadXml").BackColor = System.Drawing.Color.Empty);
-            Post(() => Call(form, "btLoadXml_Click", null, System.EventArgs.Empty));
-            FileDialog(path);
-            Assert.False(Result("btLoadXml"));
-            Assert.Equal("Неверный файл " + path, Message());
+            foreach(string text in new[] { "<settings><port>COM1</port></settings>", "<TTR-01A-01USER><Devc>" })    // чужой и оборванный файлы
+            {
+                File.WriteAllText(path, text);
+                Do(() => Get<Button>("btLoadXml").BackColor = System.Drawing.Color.Empty);
+                Post(() => Call(form, "btLoadXml_Click", null, System.EventArgs.Empty));
+                FileDialog(path);
+                Assert.False(Result("btLoadXml"));
+                Assert.Equal("Неверный файл " + path, Message());
+            }
         }
     }
 }
