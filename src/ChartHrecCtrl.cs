@@ -38,7 +38,7 @@ namespace TTR_01
         //*
         private void chbT_CheckedChanged(object sender, EventArgs e)
         {   // Показать или скрыть кривую
-            for(int i = 0; i < 5; i++)
+            for(int i = 0; i < checkBoxes.Length; i++)
                 checkBoxes[i] = boxes[i].Checked;
             Draw();
         }
@@ -56,7 +56,7 @@ namespace TTR_01
             pane.YAxis.Title.Text = "°C";
             pane.XAxis.Type = AxisType.Date;
             pane.CurveList.Clear();
-            for(int i = 0; i < 5; i++)
+            for(int i = 0; i < Names.Length; i++)
             {
                 PointPairList list = new PointPairList();
                 if(t != null)

@@ -38,7 +38,7 @@ namespace TTR_01
                 DateTime time = new DateTime(2000 + bbb[7], bbb[6], bbb[5], bbb[4], bbb[3], bbb[2]);
                 // T1..T4 в регистрах 3104-3107, T5 в 3109, в десятых долях °C со знаком
                 ttt = new int[5];
-                for(int i = 0; i < 5; i++)
+                for(int i = 0; i < ttt.Length; i++)
                     ttt[i] = (short)Utils.be2u16(bbb, i < 4 ? 8 + 2 * i : 18);
                 Show(0, time.ToString("dd.MM.yyyy HH:mm:ss"),
                     ttt[0] / 10.0, ttt[1] / 10.0, ttt[2] / 10.0, ttt[3] / 10.0, ttt[4] / 10.0,

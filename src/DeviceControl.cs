@@ -72,7 +72,7 @@ namespace TTR_01
             {   // Текст пользователя целиком, 16 регистров
                 byte[] bbb = Encoding.GetEncoding(1251).GetBytes(text.PadRight(32).Substring(0, 32));
                 ushort[] regs = new ushort[16];
-                for(int i = 0; i < 16; i++)
+                for(int i = 0; i < regs.Length; i++)
                     regs[i] = (ushort)Utils.be2u16(bbb, 2 * i);
                 main.WriteHoldingRegisters(40305, 40302 - 40000, regs);
             }

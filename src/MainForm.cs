@@ -202,7 +202,7 @@ namespace TTR_01
             bool AllTimeOut = true;
             // Every slot already at zero is reset on each tick, not only when the whole timer
             // stops. ResultSetColor ignores slot 0.
-            for(int i = 0; i < 16; i++)
+            for(int i = 0; i < ResultTimer.Length; i++)
             {
                 if(ResultTimer[i] > 0)
                 {   
@@ -1032,7 +1032,7 @@ namespace TTR_01
         {   // Прочитать RAM-буфер
             ushort[] regs = new ushort[64];
             //*
-            for(int i = 0; i < 64; i++)
+            for(int i = 0; i < regs.Length; i++)
             {
                 // Reads 128 bytes at the current page and buffer offset, paired high byte first.
                 // LoadFileArray pads the file to a whole number of 1024-byte pages.
@@ -1174,7 +1174,7 @@ namespace TTR_01
             bool[] chbCheck = new bool[5];
             // Copies the five chart series selections, so the printout shows the same series as
             // the chart.
-            for(int i = 0; i < 5; i++)
+            for(int i = 0; i < chbCheck.Length; i++)
                 chbCheck[i] = chartHrecCtrl.checkBoxes[i];
             // Printing happens only when the archive table holds records.
             if(hrecCtrl.IsHrec())

@@ -127,9 +127,7 @@ namespace TTR_01
             #endregion
 
             #region [ Скорость ]
-            // The bound 4 must match Speeds.Length, otherwise a speed added to the array is never
-            // accepted.
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Speeds.Length; i++)
                 if (string.Compare(speed.ToString(), Speeds[i]) == 0)
                     {
                     speed_valid = true;
@@ -171,7 +169,7 @@ namespace TTR_01
             {
             bool result = false;
 
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Speeds.Length; i++)
                 if (string.Compare(speed.ToString(), Speeds[i]) == 0)
                     {
                     result = true;

@@ -22,7 +22,7 @@ namespace TTR_01
             if(NotError)
             {
                 object[] values = new object[14];
-                for(int i = 0; i < 14; i++)
+                for(int i = 0; i < values.Length; i++)
                     values[i] = DateTime.MinValue.AddMinutes(Utils.be2u16(bbb, 2 * i)).ToString("HH:mm");
                 Show(0, values);
             }
