@@ -63,10 +63,8 @@ namespace TTR_01
                 if(X >= 0 && Y >= 0 && W > 0 && H > 0)
                 {   // Форма не максимизирована
                     StartPosition = FormStartPosition.Manual;
-                    Point point = new Point(X, Y);
-                    Location = point;
-                    Size size = new Size(W, H);
-                    Size = size;
+                    Location = new Point(X, Y);
+                    Size = new Size(W, H);
                 }
             }
             // The child controls get the form reference before any request can be sent, because
@@ -983,8 +981,8 @@ namespace TTR_01
                 // This register pair at address 0 switches the device into the loader. The same
                 // pair is written again at the end to run the application.
                 ushort[] regs = new ushort[2];
-                regs[0] = (ushort) 0x0800;
-                regs[1] = (ushort) 0x2000;
+                regs[0] = 0x0800;
+                regs[1] = 0x2000;
                 SetMessage("Включение режима загрузки");
                 WriteHoldingRegisters(80001, 0, regs);
             }
@@ -1038,8 +1036,7 @@ namespace TTR_01
                 // LoadFileArray pads the file to a whole number of 1024-byte pages.
                 int u = FileArray[AddrPage + AddrBuff + 2 * i];
                 int d = FileArray[AddrPage + AddrBuff + 2 * i + 1];
-                int c = u << 8 | d;
-                regs[i] = (ushort)c;
+                regs[i] = (ushort)(u << 8 | d);
             }
             return regs;
         }
@@ -1057,7 +1054,7 @@ namespace TTR_01
             {
                 ushort[] regs = new ushort[1];
                 regs[0] = (ushort)AddrPage;
-                WriteHoldingRegisters(80004, (ushort)(0x2000 + 0x0001), regs);
+                WriteHoldingRegisters(80004, 0x2000 + 0x0001, regs);
             }
        }
         //*
@@ -1079,7 +1076,7 @@ namespace TTR_01
                 regs[0] = (ushort)AddrPage;
                 // Writing the page offset to register 0x2002 starts the read-back of that page for
                 // verification.
-                WriteHoldingRegisters(80005, (ushort)(0x2000 + 0x0002), regs);
+                WriteHoldingRegisters(80005, 0x2000 + 0x0002, regs);
             }
         }
         //*
@@ -1119,15 +1116,15 @@ namespace TTR_01
                     {   // Еще записать и проверить
                         ushort[] regs = new ushort[1];
                         regs[0] = (ushort)AddrPage;
-                        WriteHoldingRegisters(80005, (ushort)(0x2000 + 0x0002), regs);
+                        WriteHoldingRegisters(80005, 0x2000 + 0x0002, regs);
                     }
                     else
                     {   // Файл полностью проверен
                         SetMessage("Запуск приложения");
                         //============
                         ushort[] regs = new ushort[2];
-                        regs[0] = (ushort)0x0800;
-                        regs[1] = (ushort)0x2000;
+                        regs[0] = 0x0800;
+                        regs[1] = 0x2000;
                         WriteHoldingRegisters(80007, 0, regs);
                     }
                 }
