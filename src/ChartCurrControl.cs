@@ -20,9 +20,9 @@ namespace TTR_01
             Draw();
         }
         //*
-        public void AddSample(int[] ttt)
+        public void AddSample(int[] temps)
         {   // Отсчет в десятых долях °C с временем ПК
-            table.Rows.Add(DateTime.Now, ttt[0] / 10.0, ttt[1] / 10.0, ttt[2] / 10.0, ttt[3] / 10.0, ttt[4] / 10.0);
+            table.Rows.Add(DateTime.Now, temps[0] / 10.0, temps[1] / 10.0, temps[2] / 10.0, temps[3] / 10.0, temps[4] / 10.0);
             Draw();
         }
         //*

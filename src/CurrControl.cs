@@ -32,19 +32,19 @@ namespace TTR_01
         //*
         public void OnGet_Curr(bool NotError, byte[] bbb)
         {
-            int[] ttt = null;
+            int[] temps = null;
             if(NotError)
             {   // Часы упакованы как в SetClock: младший байт первым полем
                 DateTime time = new DateTime(2000 + bbb[7], bbb[6], bbb[5], bbb[4], bbb[3], bbb[2]);
                 // T1..T4 в регистрах 3104-3107, T5 в 3109, в десятых долях °C со знаком
-                ttt = new int[5];
-                for(int i = 0; i < ttt.Length; i++)
-                    ttt[i] = (short)Utils.be2u16(bbb, i < 4 ? 8 + 2 * i : 18);
+                temps = new int[5];
+                for(int i = 0; i < temps.Length; i++)
+                    temps[i] = (short)Utils.be2u16(bbb, i < 4 ? 8 + 2 * i : 18);
                 Show(0, time.ToString("dd.MM.yyyy HH:mm:ss"),
-                    ttt[0] / 10.0, ttt[1] / 10.0, ttt[2] / 10.0, ttt[3] / 10.0, ttt[4] / 10.0,
+                    temps[0] / 10.0, temps[1] / 10.0, temps[2] / 10.0, temps[3] / 10.0, temps[4] / 10.0,
                     Utils.be2u16(bbb, 16));
             }
-            main.On_Curr(43100, NotError, ttt);
+            main.On_Curr(43100, NotError, temps);
         }
 	}
 }

@@ -196,7 +196,7 @@ namespace TTR_01
        //*
         private void timerResult_Tick(object sender, EventArgs e)
         {
-            Color ccc = Color.FromArgb(   224,  224, 224);// "Normal" color of buttons
+            Color normal = Color.FromArgb(   224,  224, 224);// "Normal" color of buttons
             bool AllTimeOut = true;
             // Every slot already at zero is reset on each tick, not only when the whole timer
             // stops. ResultSetColor ignores slot 0.
@@ -215,7 +215,7 @@ namespace TTR_01
                 //==
                 else
                 {
-                    ResultSetColor(i, ccc);
+                    ResultSetColor(i, normal);
                 }
             }
             // The timer stops only after every slot has run out, so a new result keeps it running.
@@ -474,7 +474,7 @@ namespace TTR_01
         // ******  *************** end of the basic callbacks  ****************************
 
         //*
-        internal void On_Curr(uint tag, bool NotError, int[] ttt)
+        internal void On_Curr(uint tag, bool NotError, int[] temps)
         {             
             switch (tag)
             {
@@ -490,7 +490,7 @@ namespace TTR_01
                     if (!NotError)
                         SetMessage ("Ошибка при получении текущих значений");
                     if(NotError)
-                        chartCurrCtrl.AddSample(ttt);
+                        chartCurrCtrl.AddSample(temps);
                     break;
             }
             // Both steps report to slot 1, so the button colour shows the outcome of the latest
