@@ -243,7 +243,6 @@ namespace TTR_01
             btSetClock.Enabled = enab;
             btStartLoader.Enabled = enab;
             btUpDown.Enabled = enab;
-            btUpDown.Enabled = enab;
             btExcel.Enabled = enab;
             btSaveXml.Enabled = enab;
             btLoadXml.Enabled = enab;
@@ -262,7 +261,6 @@ namespace TTR_01
             btGetParams.Enabled = enab;
             btSetClock.Enabled = enab;
             btStartLoader.Enabled = enab;
-            btUpDown.Enabled = enab;
             btUpDown.Enabled = enab;
             btExcel.Enabled = enab;
             btSaveXml.Enabled = enab;
