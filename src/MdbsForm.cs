@@ -9,8 +9,6 @@ namespace TTR_01
         {
         public static string[] Speeds = new string[] { "115200", "19200", "9600", "2400" };
 
-        private bool DoValidate;
-
         #region [ Constructor ]
         public MdbsForm(string port, int bode, int tout, int addr, int stop)
             {
@@ -202,25 +200,15 @@ namespace TTR_01
             return result;
             }
 
-        private void btYes_Click(object sender, EventArgs e)
-            {
-            // Only the Yes button arms the check. Closing with No or the window box leaves
-            // DoValidate false, so the dialog always closes.
-            DoValidate = true;
-            }
-
         private void MdbsForm_FormClosing(object sender, FormClosingEventArgs e)
             {
             bool result = true;
 
-            // The Yes result arms the check: btYes_Click is not wired, and Mono raises
-            // FormClosing from the DialogResult setter, before any Click handler runs.
+            // Only the Yes result arms the check: Mono raises FormClosing from the DialogResult
+            // setter, before a Click handler of btYes would run. Closing with No or the window
+            // box always closes.
             if (DialogResult == DialogResult.Yes)
                 {
-                // The flag is cleared before checking, so after a failed Yes a later No or close
-                // is not blocked.
-                DoValidate = false;
-
                 // All four checks run without stopping early, so every label icon is refreshed,
                 // not only the first failing one.
                 if (!Is_PortName_Valid(Get_PortName())) result = false;
